@@ -228,6 +228,11 @@ public class oyunKontrol : MonoBehaviour
 		else
 			mCom=int.Parse(SecurePlayerPrefs.GetString("mCom",hashKey));
 		
+		if(!PlayerPrefs.HasKey("fbcarpan"))
+			PlayerPrefs.SetFloat("fbcarpan",1);
+		if(!PlayerPrefs.HasKey("oynanmacarpan"))
+			PlayerPrefs.SetFloat("oynanmacarpan",1);
+		
 		PlayerPrefs.Save();
 		
 		Basarim.BasarimlariKontrolEt(true,false);
@@ -507,6 +512,7 @@ public class oyunKontrol : MonoBehaviour
 				tutScript.IslemYap(kolScript.onceki,s-1,tutSon);
 				Son = s;
 				hamle++;
+				elHamle++;
 				sonHamleZamani=z;
 				
 				Quaternion aci = Quaternion.Euler(0,0,(UnityEngine.Random.Range(-60f,-25f)));
@@ -517,7 +523,7 @@ public class oyunKontrol : MonoBehaviour
 				// between moves by 0.075 s, e.g. 0.9 → 0.825.
 				if((comboSayac%comboHamle)==0 && comboSayac != 0) {
 					metreCarpan = (comboSayac/comboHamle)+1;
-					seyirciScript.c = metreCarpan;
+					seyirciScript.clipIndex = metreCarpan;
 					seyirciScript.Oynat();
 					comboGecenSure=0;
 					_comboAralik-=0.075f;
@@ -909,8 +915,7 @@ public class oyunKontrol : MonoBehaviour
 	public virtual void OynamaKontrol()
 	{
 		// The popup fires when play count times the multiplier exceeds 49, and the multiplier
-		// halves each time, doubling the next wait. If the multiplier was never stored, GetFloat
-		// returns 0 and the popup never shows.
+		// halves each time, doubling the next wait. Awake stores both multipliers as 1 on first run.
 		if((PlayerPrefs.GetInt("Oynanmafb")*PlayerPrefs.GetFloat("fbcarpan"))>49) {
 			if(!FBK.GirisVar()) {
 				PlayerPrefs.SetInt("Oynanmafb",0);
@@ -936,9 +941,9 @@ public class oyunKontrol : MonoBehaviour
 	
 	public virtual IEnumerator SkorGecikmeliKaydetDamga(bool skorTipSure,bool skorTipPuan,float sure) {
 		if(skorTipSure)
-			ysrekor.SetActive(false);
+			ysrekor.SetActive(true);
 		if(skorTipPuan)
-			yprekor.SetActive(false);
+			yprekor.SetActive(true);
 		if(skorTipPuan && skorTipSure) {
 			yprekor.SetActive(false);
 			ysrekor.SetActive(false);
@@ -961,16 +966,16 @@ public class oyunKontrol : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator SkorGecikmeliKaydet(bool skorTipSure,bool skorTipPuan,string kesilenParmak,string parmakSay,float sure) {
 		if(skorTipSure)
-			ysrekor.SetActive(false);
+			ysrekor.SetActive(true);
 		if(skorTipPuan)
-			yprekor.SetActive(false);
+			yprekor.SetActive(true);
 		if(skorTipPuan && skorTipSure) {
 			yprekor.SetActive(false);
 			ysrekor.SetActive(false);
 			ysvprekor.SetActive(true);
 		}			
 		yield return new WaitForSeconds(sure);
-		GC.SkorGonder(Skor);
+		GC.SkorGonder(yPuan);
 		GC.SureGonder(ySure);
 		if(skorTipSure)
 			SecurePlayerPrefs.SetString("ySure",ySure.ToString(),hashKey);
