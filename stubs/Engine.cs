@@ -53,6 +53,7 @@ namespace UnityEngine
 		}
 
 		public static GameObject Find(string name) { return objects.FirstOrDefault(g => g.name == name); }
+		public static List<GameObject> FindAll(string name) { return objects.Where(g => g.name == name).ToList(); }
 
 		internal static void Wake(MonoBehaviour m)
 		{
