@@ -133,7 +133,7 @@ public static class Scene
 		Sounds(seyirci.gameObject, 2, 2, 2, 2, 2, 3, 1, 1, 1);
 		var hamleSes = Add<hamlesesKontrol>(Obj("HamleSes"));
 		hamleSes.sesler = new[] { Sounds(hamleSes.gameObject, 0.01f, 0.01f, 0.01f)[0] };
-		var muzik = Add<muzikKontrol>(Obj("Muzik"));
+		var muzik = Add<muzikKontrol>(Obj("muzikKontrol"));
 		AudioSource[] parcalar = Sounds(muzik.gameObject, 1, 4, 5, 6);
 		muzik.azBekle = 2;
 		oyun.seyirciScript = seyirci; oyun.hamleSes = hamleSes;
