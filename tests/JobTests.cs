@@ -411,6 +411,7 @@ public class JobTests : GameTest
 		Wait(2);
 		Assert.Contains("s\tp_3\t1", Saved());
 		Assert.Contains("s\tkEl\t1", Saved());
+		Assert.True(Printed("game service: score 10 to YOUR_LEADERBOARD_ID_SCORE"));
 	}
 
 	[Fact]
