@@ -22,7 +22,7 @@ public class gazKontrol : MonoBehaviour
 			yazi.text = dilScript.go;
 			Basla = false;
 		}
-		// gaz and osuruk differ in length between the languages, so each picks by its own Length.
+		// osuruk holds 8 entries in English and 6 in Turkish, so each array is picked by its own Length.
 		else if (iyiMi)
 			yazi.text = dilScript.gaz[Random.Range(0, dilScript.gaz.Length)];
 		else

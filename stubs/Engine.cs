@@ -23,7 +23,6 @@ namespace UnityEngine
 
 		public static TextWriter Out = Console.Out;
 		public static List<string> Lines = new List<string>();
-		public static List<string> Errors = new List<string>();
 		public static bool QuitRequested { get { return quitRequested; } }
 
 		public static void Print(string line)
@@ -35,7 +34,7 @@ namespace UnityEngine
 		// Empties the scene and every stand-in's state, and reads the PlayerPrefs file back.
 		public static void Reset(string prefsFile)
 		{
-			objects.Clear(); scripts.Clear(); coroutines.Clear(); timers.Clear(); mouse.Clear(); Lines.Clear(); Errors.Clear();
+			objects.Clear(); scripts.Clear(); coroutines.Clear(); timers.Clear(); mouse.Clear(); Lines.Clear();
 			loaded = quitRequested = false;
 			fixedLeft = 0; frame = 0;
 			Time.time = Time.unscaledTime = Time.deltaTime = 0; Time.timeScale = 1;
@@ -156,7 +155,6 @@ namespace UnityEngine
 			catch (TargetInvocationException ex)
 			{
 				string hata = m.GetType().Name + "." + method + ": " + ex.InnerException.GetType().Name + ": " + ex.InnerException.Message;
-				Errors.Add(hata + "\n" + ex.InnerException.StackTrace);
 				Print("exception in " + hata);
 				return null;
 			}
@@ -183,7 +181,6 @@ namespace UnityEngine
 			try { more = c.routine.MoveNext(); }
 			catch (Exception ex)
 			{
-				Errors.Add(c.owner.GetType().Name + " coroutine: " + ex);
 				Print("exception in " + c.owner.GetType().Name + " coroutine: " + ex.Message);
 				more = false;
 			}
@@ -250,7 +247,7 @@ namespace UnityEngine
 			{
 				timers.Remove(t);
 				try { t.action(); }
-				catch (Exception ex) { Errors.Add("animation event: " + ex); Print("exception in animation event: " + ex.Message); }
+				catch (Exception ex) { Print("exception in animation event: " + ex.Message); }
 			}
 
 			foreach (MonoBehaviour m in Running()) Call(m, "LateUpdate");

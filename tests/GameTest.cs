@@ -30,8 +30,10 @@ public abstract class GameTest : IDisposable
 		Engine.Frame();
 	}
 
+	// A script that threw is logged by the engine and the game goes on; here it fails the test.
 	public void Dispose()
 	{
+		Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("exception in"));
 		File.Delete(prefs);
 		File.Delete(fbFile);
 	}

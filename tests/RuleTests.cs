@@ -70,7 +70,7 @@ public class RuleTests : GameTest
 		Wait(3);
 		Assert.False(oyun.OyunOynaniyor);
 		Assert.Equal(1, oyun.bTas);
-		Assert.Single(Engine.Lines.Where(l => l == "analytics: event Android Damgalandı NaN 1"));
+		Assert.Single(Engine.Lines, l => l == "analytics: event Android Damgalandı NaN 1");
 	}
 
 	[Fact]
