@@ -89,6 +89,8 @@ public static class Scene
 		scripts.Clear();
 		if (seed.HasValue) UnityEngine.Random.InitState(seed.Value);
 		Application.systemLanguage = language;
+		Screen.width = 1280;
+		Screen.height = 720;
 		FB.User = fbUser;
 		FB.ScoreFile = fbFile;
 		FB.IsLoggedIn = false;
