@@ -20,14 +20,16 @@ public static class Scene
 		return g;
 	}
 
-	static T Add<T>(GameObject g) where T : Component, new()
+	static Component Add(GameObject g, Type t)
 	{
-		T c = g.AddComponent<T>();
+		Component c = g.AddComponent(t);
 		if (c is MonoBehaviour m) scripts.Add(m);
 		if (c is AudioSource a) a.clip = new AudioClip { name = g.name, length = 0.5f };
 		if (c is SpriteRenderer s) s.sprite = new Sprite { name = "blank" };
 		return c;
 	}
+
+	static T Add<T>(GameObject g) where T : Component, new() { return (T)Add(g, typeof(T)); }
 
 	// A script on an object of its own, named after the script.
 	static T Script<T>(GameObject parent = null) where T : Component, new() { return Add<T>(Obj(typeof(T).Name, parent)); }
@@ -63,12 +65,7 @@ public static class Scene
 			else if (t == typeof(Sprite)) f.SetValue(m, new Sprite { name = n });
 			else if (t == typeof(Transform)) f.SetValue(m, Obj(n, m.gameObject).transform);
 			else if (typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(Component).Assembly && !typeof(MonoBehaviour).IsAssignableFrom(t))
-			{
-				GameObject g = Obj(n, m.gameObject);
-				Component c = g.AddComponent(t);
-				if (c is AudioSource a) a.clip = new AudioClip { name = n, length = 0.5f };
-				f.SetValue(m, c);
-			}
+				f.SetValue(m, Add(Obj(n, m.gameObject), t));
 		}
 	}
 
