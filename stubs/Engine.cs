@@ -187,7 +187,6 @@ namespace UnityEngine
 			if (!more) { c.done = true; return; }
 			object y = c.routine.Current;
 			c.until = y is WaitForSeconds w ? Time.time + w.seconds : 0;
-			c.waitFor = y as Coroutine;
 			c.frame = frame;
 		}
 
@@ -238,7 +237,7 @@ namespace UnityEngine
 
 			foreach (Coroutine c in coroutines.ToList())
 			{
-				if (c.done || c.frame == frame || Time.time < c.until || (c.waitFor != null && !c.waitFor.done)) continue;
+				if (c.done || c.frame == frame || Time.time < c.until) continue;
 				if (!c.owner.gameObject.activeInHierarchy) c.done = true;
 				else Advance(c);
 			}

@@ -190,7 +190,6 @@ namespace UnityEngine
 		internal string method;
 		internal float until;
 		internal int frame;
-		internal Coroutine waitFor;
 		internal bool done;
 	}
 
@@ -257,8 +256,7 @@ namespace UnityEngine
 	public class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
-		public float mass = 1;
-		public void AddForce(Vector2 force) { velocity += force * (Time.fixedDeltaTime / mass); }
+		public void AddForce(Vector2 force) { velocity += force * Time.fixedDeltaTime; }
 	}
 
 	public class AudioClip : Object
