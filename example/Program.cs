@@ -35,20 +35,28 @@ static class Program
 				Console.WriteLine("no object named " + arg);
 				continue;
 			}
-			switch (w[0])
+			// A line whose numbers or names don't parse, or that lacks them, is skipped.
+			try
 			{
-				case "click": Engine.Press(g); Engine.Wait(0.1f); Engine.Release(g); Engine.Frame(); break;
-				case "down": Engine.Press(g); Engine.Frame(); break;
-				case "up": Engine.Release(g); Engine.Frame(); break;
-				case "exit": Engine.Leave(g); Engine.Frame(); break;
-				case "drag": Engine.Drag(new Vector2(float.Parse(w[1]), float.Parse(w[2]))); Engine.Frame(); break;
-				case "key": Engine.Key(Enum.Parse<KeyCode>(w[1])); Engine.Frame(); break;
-				case "gyro": Input.gyro.rotationRate = new Vector3(float.Parse(w[1]), float.Parse(w[2])); break;
-				case "wait": Engine.Wait(float.Parse(w[1])); break;
-				case "show": foreach (GameObject o in Engine.FindAll(arg)) Show(o); break;
-				case "prefs": Console.WriteLine(File.Exists(opt["--prefs"]) ? File.ReadAllText(opt["--prefs"]).TrimEnd() : "(no saved prefs)"); break;
-				case "quit": Application.Quit(); break;
-				default: Console.WriteLine("unknown command " + w[0]); break;
+				switch (w[0])
+				{
+					case "click": Engine.Press(g); Engine.Wait(0.1f); Engine.Release(g); Engine.Frame(); break;
+					case "down": Engine.Press(g); Engine.Frame(); break;
+					case "up": Engine.Release(g); Engine.Frame(); break;
+					case "exit": Engine.Leave(g); Engine.Frame(); break;
+					case "drag": Engine.Drag(new Vector2(float.Parse(w[1]), float.Parse(w[2]))); Engine.Frame(); break;
+					case "key": Engine.Key(Enum.Parse<KeyCode>(w[1])); Engine.Frame(); break;
+					case "gyro": Input.gyro.rotationRate = new Vector3(float.Parse(w[1]), float.Parse(w[2])); break;
+					case "wait": Engine.Wait(float.Parse(w[1])); break;
+					case "show": foreach (GameObject o in Engine.FindAll(arg)) Show(o); break;
+					case "prefs": Console.WriteLine(File.Exists(opt["--prefs"]) ? File.ReadAllText(opt["--prefs"]).TrimEnd() : "(no saved prefs)"); break;
+					case "quit": Application.Quit(); break;
+					default: Console.WriteLine("unknown command " + w[0]); break;
+				}
+			}
+			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+			{
+				Console.WriteLine("not understood: " + line.Trim());
 			}
 		}
 		Engine.Quit();

@@ -307,7 +307,8 @@ public static class Scene
 		Tus("fbcik", Button("FBCikis", fbBaglan, 2, 0)).PopUpController = popUp;
 		oyun.FBL = fbListe; oyun.FBL_C = icerik; oyun.FBC = fbBaglan;
 		GameObject satir = Obj("SatirPrefab", null, 0, 0, false);
-		Add<siraKontrol>(satir);
+		var sira = Add<siraKontrol>(satir);
+		sira.nameColor = new Color(0.2f, 0.2f, 0.2f); sira.rankColor = new Color(0.4f, 0.4f, 0.4f);
 		fb.satir = satir; fb.liste = icerik; fb.boyutScript = boyut; fb.uiScript = ui;
 		var lb = Button<lbKontrol>("YanPanel", null, 64, 100);
 		lb.colliderClosed = lb.collider2D;
@@ -479,10 +480,10 @@ public static class Scene
 		var sesler = new List<AudioSource> { hamleSes.sesler[0], seyirci.GetComponent<AudioSource>(), kol.kesik[0], kol.damga[0],
 			(AudioSource)kol.Sesler[2].GetComponent(typeof(AudioSource)), oyun.tmetreses, tv.audio, kol.audio, tekil.audio };
 		sesler.AddRange(tusSesleri);
-		ses.sesler = sesler.ToArray();
 
 		// The clips' animation events.
 		goz.On("GozKapa", 0.5f, () => { oyun.KameraTasi(); oyun.GeriSay(1); });
+		geriSayim.On("Say", 0, kol.Hazirla);
 		geriSayim.On("Say", 3, oyun.OyunBasla);
 		animatorEl.On("Degis", 0.2f, () => { kol.Degis(); kol.Cal(); });
 		animatorEl.On("Damgala", 0.3f, () => { kol.Damgala(); kol.DamgaAci(); });
@@ -494,6 +495,8 @@ public static class Scene
 		sahneAnim.On("Düş", 0.5f, () => { sonSahne.StartCoroutine(sonSahne.MenuGetir()); kabarcik.Oynat(); });
 
 		foreach (MonoBehaviour m in scripts.ToArray()) Fill(m);
+		foreach (MonoBehaviour m in scripts) if (m is menutusKontrol v) sesler.Add(v.ses);
+		ses.sesler = sesler.ToArray();
 		Engine.Load();
 		return oyun;
 	}

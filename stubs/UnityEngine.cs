@@ -460,7 +460,8 @@ namespace UnityEngine
 
 	public static class SystemInfo
 	{
-		public static int processorCount = Environment.ProcessorCount;
+		// The stand-in device's own: a four-core phone, on any host.
+		public static int processorCount = 4;
 		public static bool supportsGyroscope = true;
 	}
 

@@ -78,6 +78,7 @@ public class JobTests : GameTest
 		Tap("Ses");
 		Assert.True(Active("Ses.carpi"));
 		Assert.All(ses.sesler, a => Assert.Equal(0, a.volume));
+		Assert.Equal(0, S<AudioSource>("Kim.ses").volume);
 		Tap("Ses");
 		Assert.False(Active("Ses.carpi"));
 		Assert.All(ses.sesler, a => Assert.Equal(1, a.volume));
@@ -248,6 +249,7 @@ public class JobTests : GameTest
 		Assert.Equal(new[] { "1.", "2." }, rows.Select(r => r.rankText.text));
 		Assert.Equal(new[] { "500", "0" }, rows.Select(r => r.scoreText.text));
 		Assert.Equal(new[] { false, true }, rows.Select(r => r.ben));
+		Assert.All(rows, r => Assert.All(new[] { r.rankText, r.nameText, r.scoreText }, t => Assert.NotEqual(0, t.color.a)));
 		Assert.All(rows, r => Assert.Same(O("FBListeIcerik").transform, r.transform.parent));
 		Assert.True(S<Canvas>("FBListe").enabled);
 		int reads = Engine.Lines.Count(l => l.EndsWith("scores read"));
@@ -465,6 +467,12 @@ public class JobTests : GameTest
 		Assert.Equal(3, S<Animator>("GeriSayim").speed);
 		Wait(1.1f);
 		Assert.True(oyun.OyunOynaniyor);
+		Wait(12);
+		Tap("YenileTus");
+		Wait(1.2f);
+		Assert.True(oyun.OyunOynaniyor);
+		Assert.False(Active("KesikEl0"));
+		Assert.True(Active("El1"));
 	}
 
 	[Fact]
