@@ -385,6 +385,8 @@ public class JobTests : GameTest
 		Tap("YenileTus");
 		Wait(1.2f);
 		Assert.True(oyun.OyunOynaniyor);
+		Assert.False(Active("KesikEl0"));
+		Assert.True(Active("El1"));
 		Wait(12);
 		Assert.Contains("emptbuck", Saved());
 		Assert.True(Printed("game service: achievement YOUR_ACHIEVEMENT_ID_EB 100"));
@@ -467,12 +469,6 @@ public class JobTests : GameTest
 		Assert.Equal(3, S<Animator>("GeriSayim").speed);
 		Wait(1.1f);
 		Assert.True(oyun.OyunOynaniyor);
-		Wait(12);
-		Tap("YenileTus");
-		Wait(1.2f);
-		Assert.True(oyun.OyunOynaniyor);
-		Assert.False(Active("KesikEl0"));
-		Assert.True(Active("El1"));
 	}
 
 	[Fact]
