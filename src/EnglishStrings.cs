@@ -123,7 +123,7 @@ public class EnglishStrings : MonoBehaviour
 		"Hmmm, let me see it.",
 		"Nope, maybe later I look from the '?'" ,
 		"Do you really want to quit? =(",
-		"Biraz canlanıp, kanlanıp geleyim.",
+		"Yes, I'll be back with fresh blood.",
 		"No, no! It was a mistake."
 	};
 	

@@ -92,13 +92,12 @@ public class UIKontrol : MonoBehaviour {
 	public UIKontrol () {
 	}
 	/// <summary>
-	/// Aktif and Gizle run before canvas is assigned, so Gizle depends on canvas already being set
-	/// in the inspector.
+	/// The canvas is fetched before Gizle hides it, so it need not be set in the inspector.
 	/// </summary>
 	public virtual void Start () {
+		canvas = (Canvas)GetComponent("Canvas");
 		Aktif();
 		Gizle();
-		canvas = (Canvas)GetComponent("Canvas");
 	}
 	public virtual void Goster () {
 		canvas.enabled = true;
@@ -575,7 +574,7 @@ public class cizgiKontrol : MonoBehaviour {
 	/// </summary>
 	public virtual void OnEnable () {
 		if (iz != null) iz.enabled = true;
-		if (iz != null) anim.SetTrigger("Oynat");
+		if (anim != null) anim.SetTrigger("Oynat");
 		sure = 0;
 	}
 }

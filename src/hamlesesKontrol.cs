@@ -22,8 +22,9 @@ public class hamlesesKontrol : MonoBehaviour {
     public void Oynat()
     {
         int rand = Random.Range(0, sesler.Length);
-        // Keeps drawing until it finds a source that is not playing.
-        while (sesler[rand].isPlaying)
+        // Keeps drawing until it finds a source that is not playing; when every source is playing,
+        // the drawn one starts again.
+        while (sesler[rand].isPlaying && System.Array.Exists(sesler, s => !s.isPlaying))
             rand = Random.Range(0, sesler.Length);
         sesler[rand].Play();
     }

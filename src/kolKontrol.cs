@@ -117,7 +117,7 @@ public class kolKontrol : MonoBehaviour {
 		KesikAci();
 		Eller[onceki].SetActive(false);
 		elGolge[onceki].SetActive(false);
-		for(int i=1; i<A_Eller.Length;i++)
+		for(int i=0; i<A_Eller.Length;i++)
             {
                 A_Eller[i].SetActive(false);
                 kelGolge[i].SetActive(false);

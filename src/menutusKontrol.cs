@@ -32,8 +32,8 @@ public class menutusKontrol : MonoBehaviour
 			// 1024x768 gives 13.65, and minus 1.2 that is 12.45. The sign is flipped for "L".
 			var x=new Vector3((Screen.width/(Screen.height/10.24f)) - 1.2f, 0, 0);
 			if (SabitYer=="L") x*=-1;
-			// Truncated to two decimals so that the arrival check in FixedUpdate, which truncates
-			// the same way, can match it exactly.
+			// Truncated to two decimals so that the arrival check in FixedUpdate, which rounds to
+			// two decimals, can match it exactly.
 			camYer.x=(int)(x.x*100)/100.0f;
 		}
 		// Starting collider size and depth are saved here because OnMouseExit and OnMouseUp_
@@ -73,7 +73,7 @@ public class menutusKontrol : MonoBehaviour
 		if (hareketEt) {
 			if (Cik) {
 				// Each step covers 15*deltaTime of the remaining distance, so the motion eases out
-				// and only gets close to the target. The clamps and the truncated comparison below
+				// and only gets close to the target. The clamps and the rounded comparison below
 				// are what end the move.
 				SetLocalX(Mathf.Lerp(transform.localPosition.x, camYer.x, Time.deltaTime * 15));
 				SetLocalY(Mathf.Lerp(transform.localPosition.y, camYer.y, Time.deltaTime * 15));
@@ -84,11 +84,11 @@ public class menutusKontrol : MonoBehaviour
 				}else {
 					SetLocalX(Mathf.Clamp(transform.localPosition.x, initYer.x, camYer.x));
 				}
-				SetLocalY(Mathf.Clamp(transform.localPosition.y, initYer.y, camYer.y));
+				SetLocalY(Mathf.Clamp(transform.localPosition.y, Mathf.Min(initYer.y, camYer.y), Mathf.Max(initYer.y, camYer.y)));
 				
-				// Comparing only two decimals stops the move once the lerp is within 0.01, so
+				// Comparing only two decimals stops the move once the lerp is within 0.005, so
 				// hareketEt does not stay true forever.
-				if (((int)(transform.localPosition.x*100))/100.0f==camYer.x) if (((int)(transform.localPosition.y*100))/100.0f==camYer.y) hareketEt=false;
+				if (Mathf.Round(transform.localPosition.x*100)/100.0f==camYer.x) if (Mathf.Round(transform.localPosition.y*100)/100.0f==camYer.y) hareketEt=false;
 			}else {
 				SetLocalX(Mathf.Lerp(transform.localPosition.x, initYer.x, Time.deltaTime * 15));
 				SetLocalY(Mathf.Lerp(transform.localPosition.y, initYer.y, Time.deltaTime * 15));
@@ -97,9 +97,9 @@ public class menutusKontrol : MonoBehaviour
 				}else {
 					SetLocalX(Mathf.Clamp(transform.localPosition.x, initYer.x, camYer.x));
 				}
-				SetLocalY(Mathf.Clamp(transform.localPosition.y, initYer.y, camYer.y));
+				SetLocalY(Mathf.Clamp(transform.localPosition.y, Mathf.Min(initYer.y, camYer.y), Mathf.Max(initYer.y, camYer.y)));
 				
-				if (((int)(transform.localPosition.x*100))/100.0f==initYer.x) if (((int)(transform.localPosition.y*100))/100.0f==initYer.y) hareketEt=false;
+				if (Mathf.Round(transform.localPosition.x*100)/100.0f==initYer.x) if (Mathf.Round(transform.localPosition.y*100)/100.0f==initYer.y) hareketEt=false;
 			}
 		}
 		
@@ -181,7 +181,9 @@ public class menutusKontrol : MonoBehaviour
 			ses.Play();
 			if (menutusScript!=null) {
 				// The paired menu button starts moving only after the camera has had half a second
-				// to travel.
+				// to travel. The press is undone after the wait, so a pointer leaving meanwhile
+				// must not undo it too.
+				Gidebilir=false;
 				yield return new WaitForSeconds(0.5f);
 				menutusScript.hareketEt=true;
 				menutusScript.Cik=true;

@@ -29,9 +29,10 @@ public class muzikKontrol : MonoBehaviour
 	public System.Collections.IEnumerator Oynat()
 	{
 		// The upper bound is exclusive, so the index is 1..Length-1 and the component at index 0
-		// is never picked. The loop avoids playing the same track twice in a row.
+		// is never picked. The loop avoids playing the same track twice in a row when there are two
+		// tracks or more to choose from.
 		rand=Random.Range(1, musicSources.Length);
-		while (rand==sonCalinan) rand=Random.Range(1, musicSources.Length);
+		while (rand==sonCalinan && musicSources.Length>2) rand=Random.Range(1, musicSources.Length);
 		sonCalinan=rand;
 		currentSource=((AudioSource)musicSources[rand]);
 		if (!currentSource.isPlaying) currentSource.Play();

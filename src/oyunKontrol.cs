@@ -336,10 +336,10 @@ public class oyunKontrol : MonoBehaviour
 			}
 			if(kameraGecis) {
 				camera.transform.position = Vector3.Lerp(camera.transform.position,kameraYer[KG],Time.deltaTime*10);
-				// Lerp only approaches the target, so positions are truncated to two decimals
+				// Lerp only approaches the target, so positions are rounded to two decimals
 				// before comparing. This works because the kameraYer targets are whole numbers.
-				if(((int)(camera.transform.position.x*100)/100f)==kameraYer[KG].x)
-					if(((int)(camera.transform.position.y*100)/100f)==kameraYer[KG].y)
+				if((Mathf.Round(camera.transform.position.x*100)/100f)==kameraYer[KG].x)
+					if((Mathf.Round(camera.transform.position.y*100)/100f)==kameraYer[KG].y)
 						kameraGecis = false;
 			}
 		}
@@ -741,12 +741,12 @@ public class oyunKontrol : MonoBehaviour
 		}
 
 		GC.SkorGonder(Skor);
-		GC.SureGonder(ySure);
 		
 		if(Sure>ySure) {
 			ySure=(int)Sure;
 			SecurePlayerPrefs.SetString("ySure",ySure.ToString(),hashKey);
 		}
+		GC.SureGonder(ySure);
 		
 		PlayerPrefs.Save();
 		

@@ -138,7 +138,8 @@ using UnityEngine;
 				
 				transform.localScale = SavedScale;
 				Vector3 pos = transform.position;
-				pos.y+=0.15f;
+				// Only the KagitGotur press lowered the object, and Gorev flips after Duzelt.
+				if (Gorev != Gorevler.KagitGetir) pos.y+=0.15f;
 				transform.position = pos;
 				break;
 			case EffectKind.Renk:

@@ -405,6 +405,9 @@ namespace UnityEngine
 		}
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp(t, 0, 1); }
 		public static float Log10(float f) { return (float)Math.Log10(f); }
+		public static float Min(float a, float b) { return a < b ? a : b; }
+		public static float Max(float a, float b) { return a > b ? a : b; }
+		public static float Round(float f) { return (float)Math.Round(f); }
 	}
 
 	public static class Random

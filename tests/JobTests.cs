@@ -154,6 +154,7 @@ public class JobTests : GameTest
 	{
 		Escape();
 		Assert.True(Active("Cikis"));
+		Assert.NotEqual(TurkishStrings.PopUplar[13], S<dilKontrol>("dilKontrol").oyundancikis_evet_text.text);
 		Tap("CikisHayir");
 		Assert.False(Active("PopUp"));
 		Escape();
@@ -204,6 +205,7 @@ public class JobTests : GameTest
 		Assert.False(Active("Kisi2.Yazi"));
 		Assert.True(Active("Kisi2.Cocuk"));
 		var kagit = S<tskKontrol>("Gorevler").anim;
+		float kagitY = O("Kagit").transform.position.y;
 		Tap("Kagit");
 		Assert.Equal("Getir", kagit.state);
 		Engine.Press(O("Kagit"));
@@ -217,6 +219,7 @@ public class JobTests : GameTest
 		Assert.Equal("Getir", kagit.state);
 		Engine.Release(O("Kagit"));
 		Engine.Frame();
+		Assert.Equal(kagitY, O("Kagit").transform.position.y, 3);
 		Tap("Ekip");
 		Tap("Galnedor");
 		Assert.True(Active("Gorevler.Ucgen_galnedor"));
