@@ -15,9 +15,7 @@ public class HamleKontrol : MonoBehaviour {
 	public HamleKontrol () {
 	}
 	public virtual void OnMouseDown () {
-		var temp_ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		var temp_time = Time.timeSinceLevelLoad;
-		Oyun.Hamle(Tip, Sira, last, first, temp_ray, temp_time, parmak, el_parmak, yonelme);
+		Oyun.Hamle(Tip, Sira, last, first, Camera.main.ScreenPointToRay(Input.mousePosition), Time.timeSinceLevelLoad, parmak, el_parmak, yonelme);
 		Oyun.tiklandi = true;
 	}
 }
@@ -40,11 +38,11 @@ public class HopKontrol : MonoBehaviour {
 				if (rigidbody2D.velocity.y < 0.05f) {
 					// A multiplier of 1 is treated as 2 because Log10(1) is 0 and would cancel the
 					// hop entirely; e.g. multiplier 10 gives 1.5 * 1 = 1.5 times the base force.
-					var metre_carpan_temp = Oyun.metreCarpan != 1 ? Oyun.metreCarpan : 2;
+					var carpan = Oyun.metreCarpan != 1 ? Oyun.metreCarpan : 2;
 					// Multipliers below 1 give a negative log and flip the force direction; e.g.
 					// multiplier 100 gives 1.5 * 2 = 3.
-					var sonuc_degerCarpan = 1.5f * Mathf.Log10(metre_carpan_temp);
-					rigidbody2D.AddForce(new Vector2(Siddet * Random.Range(xRandMin, xRandMax) * sonuc_degerCarpan, Siddet * Random.Range(yRandMin, yRandMax) * sonuc_degerCarpan));
+					var kuvvetCarpan = 1.5f * Mathf.Log10(carpan);
+					rigidbody2D.AddForce(new Vector2(Siddet * Random.Range(xRandMin, xRandMax) * kuvvetCarpan, Siddet * Random.Range(yRandMin, yRandMax) * kuvvetCarpan));
 				}
 			}
 		}
@@ -281,15 +279,9 @@ public class ayartusKontrol : MonoBehaviour {
 	public virtual void OnMouseDown () {
 		switch (bagimli) {
 		case ayar.Dil:
-			string temp_write;
 			// Any language other than "Turkish" switches to Turkish, so the toggle only alternates
 			// between these two.
-			if (dilScript.Dil == "Turkish") {
-				temp_write = "English";
-			} else {
-				temp_write = "Turkish";
-			}
-			dilScript.DilGuncelle(temp_write);
+			dilScript.DilGuncelle(dilScript.Dil == "Turkish" ? "English" : "Turkish");
 			break;
 		case ayar.Ses:
 			// The cross is shown when the toggle returns false, meaning the setting is now off.
@@ -527,26 +519,10 @@ public class basarimKontrol : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Sets the icon's colour to opaque white, one channel at a time; s indexes Yereller and must
-	/// be in range.
+	/// Sets the icon's colour to opaque white; s indexes Yereller and must be in range.
 	/// </summary>
 	public virtual void BasarimAc (int s) {
-		var temp = 1;
-		var temp_0 = Yereller[s].color;
-		temp_0.a = temp;
-		Yereller[s].color = temp_0;
-		temp = 1;
-		var temp_1 = Yereller[s].color;
-		temp_1.r = temp;
-		Yereller[s].color = temp_1;
-		temp = 1;
-		var temp_2 = Yereller[s].color;
-		temp_2.g = temp;
-		Yereller[s].color = temp_2;
-		temp = 1;
-		var temp_3 = Yereller[s].color;
-		temp_3.b = temp;
-		Yereller[s].color = temp_3;
+		Yereller[s].color = new Color(1, 1, 1, 1);
 	}
 }
 [System.Serializable]
@@ -563,10 +539,9 @@ public class cizgiKontrol : MonoBehaviour {
 			gameObject.SetActive(false);
 		} else {
 			// Alpha falls linearly to 0; e.g. at 5 of 20 seconds it is 1 - 0.25 = 0.75.
-			var temp = 1 - (sure / SilinmeSure);
-			var temp_0 = renderer.material.color;
-			temp_0.a = temp;
-			renderer.material.color = temp_0;
+			var renk = renderer.material.color;
+			renk.a = 1 - (sure / SilinmeSure);
+			renderer.material.color = renk;
 		}
 	}
 	/// <summary>
