@@ -503,8 +503,7 @@ public class oyunKontrol : MonoBehaviour
 					}
 				}
 				
-				bool tutSon= false;
-				tutSon = (Yon==-1) ? false : true;
+				bool tutSon = Yon != -1;
 				if(s==f)
 					tutSon=true;
 				else if(s==l)
@@ -531,9 +530,9 @@ public class oyunKontrol : MonoBehaviour
 					if(metreCarpan>mCom)
 						Basarim.AnlikKontrol(metreCarpan,"Combo",100);
 					
-					GameObject gazyaratici = (GameObject) gazYaratici.Goster_();
-					gazYaratici.gScript(gazyaratici).iyiMi = true;
-					gazyaratici.SetActive(true);
+					GameObject gaz = (GameObject) gazYaratici.Goster_();
+					gazYaratici.gScript(gaz).iyiMi = true;
+					gaz.SetActive(true);
 				}
 				
 				aci = Quaternion.Euler(0,0,(UnityEngine.Random.Range(-15f,15f)));
@@ -559,9 +558,9 @@ public class oyunKontrol : MonoBehaviour
 		comboSayac = 1;
 		comboGecenSure = 0;
 		_comboAralik = comboAralik;
-		GameObject gazyaratici = (GameObject) gazYaratici.Goster_();
-		gazYaratici.gScript(gazyaratici).iyiMi = false;
-		gazyaratici.SetActive(true);
+		GameObject gaz = (GameObject) gazYaratici.Goster_();
+		gazYaratici.gScript(gaz).iyiMi = false;
+		gaz.SetActive(true);
 		seyirciScript.Yuh();
 	}
 	
@@ -572,28 +571,26 @@ public class oyunKontrol : MonoBehaviour
 	
 	public virtual string S2DS(int saniye)
 	{
-		string ds;
 		// Converts seconds to m:ss with zero-padded seconds, e.g. 125 → "2:05".
-		string dk = ((int)(saniye/60)).ToString();
-		string sn = ((int)(saniye%60)).ToString();
+		string dk = (saniye/60).ToString();
+		string sn = (saniye%60).ToString();
 		if(int.Parse(sn)<10)
 			sn = "0"+sn;
-		ds=dk+":"+sn;
-		return ds;
+		return dk+":"+sn;
 	}
 	
 	public virtual void SkorKaydet(bool kesti,string parmak,int k,Vector2 y)
 	{
 		bool Yuksek = false;
-		bool TabiYuksekmesi = false;
+		bool PuanYuksekmesi = false;
 		bool SureYuksekmesi = false;
-		string son=null;
-		string newpoint=null;
+		string kesilenParmak=null;
+		string parmakSay=null;
 		yenileTus.SetActive(false);
 		if(Skor>yPuan)
 		{
 			yPuan=Skor;
-			TabiYuksekmesi=true;
+			PuanYuksekmesi=true;
 			Yuksek=true;
 		}
 		if(Sure>ySure) {
@@ -608,38 +605,38 @@ public class oyunKontrol : MonoBehaviour
 			switch (parmak) {
 			case "Baş":
 				p_1++;
-				son="p_1";
-				newpoint=p_1.ToString();
+				kesilenParmak="p_1";
+				parmakSay=p_1.ToString();
 				p=0;
 				break;
 			case "İşaret":
 				p_2++;
-				son="p_2";
-				newpoint=p_2.ToString();
+				kesilenParmak="p_2";
+				parmakSay=p_2.ToString();
 				p=1;
 				break;
 			case "Orta":
 				p_3++;
-				son="p_3";
-				newpoint=p_3.ToString();
+				kesilenParmak="p_3";
+				parmakSay=p_3.ToString();
 				p=2;
 				break;
 			case "Yüzük":
 				p_4++;
-				son="p_4";
-				newpoint=p_4.ToString();
+				kesilenParmak="p_4";
+				parmakSay=p_4.ToString();
 				p=3;
 				break;
 			case "Serçe":
 				p_5++;
-				son="p_5";
-				newpoint=p_5.ToString();
+				kesilenParmak="p_5";
+				parmakSay=p_5.ToString();
 				p=4;
 				break;
 			case "El":
 				p_el++;
-				son="p_el";
-				newpoint=p_el.ToString();
+				kesilenParmak="p_el";
+				parmakSay=p_el.ToString();
 				// 100 marks the whole hand rather than a single finger. It uses the shorter 1.5 s
 				// save delay and reopens the in-game menu instead of the stage screen.
 				p=100;
@@ -651,18 +648,18 @@ public class oyunKontrol : MonoBehaviour
 			
 			if(p != 100) {
 				StartCoroutine(SahneAktif());
-				StartCoroutine(SkorGecikmeliKaydet(SureYuksekmesi,TabiYuksekmesi,son,newpoint,3.5f));
+				StartCoroutine(SkorGecikmeliKaydet(SureYuksekmesi,PuanYuksekmesi,kesilenParmak,parmakSay,3.5f));
 			}
 			else {
 				BicakAnim.SetTrigger("Ele Gir");
-				StartCoroutine(SkorGecikmeliKaydet(SureYuksekmesi,TabiYuksekmesi,son,newpoint,1.5f));
+				StartCoroutine(SkorGecikmeliKaydet(SureYuksekmesi,PuanYuksekmesi,kesilenParmak,parmakSay,1.5f));
 				StartCoroutine(MenuGoster());
 			}
 			kolScript.Kopar(k,y,p);
 			if(PlayerPrefs.GetInt("Vibration")==1)
 				Handheld.Vibrate();
 			
-			Basarim.AnlikKontrol(p,"Parmak",float.Parse(newpoint));
+			Basarim.AnlikKontrol(p,"Parmak",float.Parse(parmakSay));
 			if(kEl==1)
 				Basarim.OzelGonder("fb", 100);
 		}
@@ -679,7 +676,7 @@ public class oyunKontrol : MonoBehaviour
 			else{
 				bTas++;
 				GAHitGonder("Damgalandı","NaN");
-				StartCoroutine(SkorGecikmeliKaydetDamga(SureYuksekmesi,TabiYuksekmesi,2f));
+				StartCoroutine(SkorGecikmeliKaydetDamga(SureYuksekmesi,PuanYuksekmesi,2f));
 			}
 		}
 		
@@ -809,10 +806,10 @@ public class oyunKontrol : MonoBehaviour
 		if(ilkOyun)
 		{
 			animatorBicak.SetTrigger("Cek");
-			GameObject gazyaratici = (GameObject) gazYaratici.Goster_();
-			gazYaratici.gScript(gazyaratici).iyiMi = true;
-			gazYaratici.gScript(gazyaratici).Basla = true;
-			gazyaratici.SetActive(true);
+			GameObject gaz = (GameObject) gazYaratici.Goster_();
+			gazYaratici.gScript(gaz).iyiMi = true;
+			gazYaratici.gScript(gaz).Basla = true;
+			gaz.SetActive(true);
 			ilkOyun=false;
 		}
 	}
