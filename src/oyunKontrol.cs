@@ -358,10 +358,10 @@ public class oyunKontrol : MonoBehaviour
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			switch (KG) {
-			case 1: ESC.AnaMenu(); break;
-			case 2: ESC.AnaMenu(); break;
-			case 3: ESC.AnaMenu(); break;
-			case 0: 
+			case (int)Yerler.Who: ESC.AnaMenu(); break;
+			case (int)Yerler.How: ESC.AnaMenu(); break;
+			case (int)Yerler.Wow: ESC.AnaMenu(); break;
+			case (int)Yerler.Home: 
 				SettingsMenu.SetActive(false);
 				// On the main menu, Escape first opens the exit popup, and only a second press
 				// while that popup shows quits.
@@ -374,7 +374,7 @@ public class oyunKontrol : MonoBehaviour
 				break;
 			// In game, Escape pauses when running and returns to the menu when already paused
 			// (timeScale 0).
-			case 4: 
+			case (int)Yerler.Game: 
 				if(OyunOynaniyor && Time.timeScale==1)
 					ESC.Durdur();
 				else if(OyunOynaniyor && Time.timeScale==0)
@@ -768,7 +768,7 @@ public class oyunKontrol : MonoBehaviour
 		FbMenuTasi(1);
 		fblparent[1].SetActive(false);
 		googleAnalytics.LogScreen("Oyun İçi");
-		camera.transform.position=kameraYer[4];
+		camera.transform.position=kameraYer[(int)Yerler.Game];
 		kameraGecis = false;
 		// Screen placement of the in-game widgets happens only on the first game after entering
 		// from the menu; MenuyeDon sets ilkOyun back to true.
@@ -867,8 +867,8 @@ public class oyunKontrol : MonoBehaviour
 	public virtual void KameraGit(int y) {
 		kameraGecis = true;
 		KG = y;
-		// Moving to view 0 also triggers whoScript as if it had been clicked.
-		if (y==0) {
+		// Moving to the menu also triggers whoScript as if it had been clicked.
+		if (y==(int)Yerler.Home) {
 			whoScript.OnMouseDown();
 		}
 	}
@@ -881,7 +881,7 @@ public class oyunKontrol : MonoBehaviour
 		}
 		kanScript.oYy = 1;
 		googleAnalytics.LogScreen("Ana Menü");
-		camera.transform.position=kameraYer[0];
+		camera.transform.position=kameraYer[(int)Yerler.Home];
 		BiraEkran.SetActive(false);
 		Kol[0].SetActive(true);
 		Kol[1].SetActive(true);

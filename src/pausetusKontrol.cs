@@ -57,7 +57,7 @@ public class pausetusKontrol : MonoBehaviour
 				if(this.oyunScript.OyunOynaniyor)
 					this.oyunScript.SkorKaydet(false,"Reset",0,new Vector2(0,0));
 	                this.oyunScript.MenuyeDon();
-	                this.oyunScript.KG = 0;
+	                this.oyunScript.KG = (int)Yerler.Home;
                 break;
                 case islemler.Yenile:
 				if(this.oyunScript.OyunOynaniyor)

@@ -121,7 +121,7 @@ using UnityEngine;
 						PlayerPrefs.SetInt("Nasillandi",1);
 					} else if (!oyunScript.OYUN.activeSelf){
 						StartCoroutine(oyunScript.GozKapatma());
-						oyunScript.KG = 4;
+						oyunScript.KG = (int)Yerler.Game;
 					}
 					break;
 				case "Ayarlar":
