@@ -38,11 +38,11 @@ public class menutusKontrol : MonoBehaviour
 		}
 		// Starting collider size and depth are saved here because OnMouseExit and OnMouseUp_
 		// restore them after a press changes them.
-		bc2d=((BoxCollider2D)gameObject.GetComponent(typeof(BoxCollider2D)));
+		bc2d=(BoxCollider2D)gameObject.GetComponent(typeof(BoxCollider2D));
 		initSize=bc2d.size;
 		initZ=transform.localPosition.z;
 		if (effect!=null) {
-			spr=((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer)));
+			spr=(SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer));
 			initEffect=spr.sprite;
 		}
 	}
@@ -192,10 +192,8 @@ public class menutusKontrol : MonoBehaviour
 					golge.localPosition=new Vector3(0.1f, -0.41f);
 					ikon.localPosition=new Vector3(0, 0.1f);
 				}else {
-					var x=transform.localPosition.x-press.x;
-					SetLocalX(x);
-					var y=transform.localPosition.y-press.y;
-					SetLocalY(y);
+					SetLocalX(transform.localPosition.x-press.x);
+					SetLocalY(transform.localPosition.y-press.y);
 				}
 			}else {
 				hareketEt=true;

@@ -34,7 +34,7 @@ public class muzikKontrol : MonoBehaviour
 		rand=Random.Range(1, musicSources.Length);
 		while (rand==sonCalinan && musicSources.Length>2) rand=Random.Range(1, musicSources.Length);
 		sonCalinan=rand;
-		currentSource=((AudioSource)musicSources[rand]);
+		currentSource=(AudioSource)musicSources[rand];
 		if (!currentSource.isPlaying) currentSource.Play();
 		oynuyor=true;
 		// The next track starts one second after this clip ends, and azBekle delays the very first

@@ -79,9 +79,7 @@ public class popUpTusKontrol : MonoBehaviour
 
                 case "puanver":
                     popUp.SetActive(false);
-                    string url;
-                    url = "https://play.google.com/store/apps/details?id=com.example.fingergame";
-                    Application.OpenURL(url); 
+                    Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.fingergame");
                 break;
                 
                 case "baslat":

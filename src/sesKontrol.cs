@@ -118,8 +118,7 @@ public class sesKontrol : MonoBehaviour {
     public bool SesDurumDegistir()
     {
         soundEnabled = !soundEnabled;
-        int num = soundEnabled == false ? 0 : 1;
-        PlayerPrefs.SetInt("Sound", num);
+        PlayerPrefs.SetInt("Sound", soundEnabled ? 1 : 0);
         PlayerPrefs.Save();
 
         if (soundEnabled)
@@ -132,8 +131,7 @@ public class sesKontrol : MonoBehaviour {
     public bool MuzikDurumDegistir()
     {
         musicEnabled = !musicEnabled;
-        int num = musicEnabled == false ? 0 : 1;
-        PlayerPrefs.SetInt("Music", num);
+        PlayerPrefs.SetInt("Music", musicEnabled ? 1 : 0);
         PlayerPrefs.Save();
 
         if (musicEnabled)
@@ -149,8 +147,7 @@ public class sesKontrol : MonoBehaviour {
     public bool TitresimDurumDegistir()
     {
         vibrationEnabled = !vibrationEnabled;
-        int num = vibrationEnabled == false ? 0 : 1;
-        PlayerPrefs.SetInt("Vibration", num);
+        PlayerPrefs.SetInt("Vibration", vibrationEnabled ? 1 : 0);
         PlayerPrefs.Save();
 
         return vibrationEnabled;

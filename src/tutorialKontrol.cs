@@ -50,16 +50,14 @@ using UnityEngine;
 					if (ileri) {
 						AcikEl[sira+1].SetActive(true);
 						// Fade alpha. For example, Gsure 5 and Tsure 20 give 1 - 0.25 = 0.75.
-						var s = (1-(Gsure/Tsure));
-						var c = AcikEl[sira+1].renderer.material.color;
-						c.a = s;
-						AcikEl[sira+1].renderer.material.color = c;
+						var renk = AcikEl[sira+1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						AcikEl[sira+1].renderer.material.color = renk;
 					} else {
 						AcikEl[sira-1].SetActive(true);
-						var s1 = (1-(Gsure/Tsure));
-						var c1 = AcikEl[sira-1].renderer.material.color;
-						c1.a = s1;
-						AcikEl[sira-1].renderer.material.color = c1;
+						var renk = AcikEl[sira-1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						AcikEl[sira-1].renderer.material.color = renk;
 					}
 					break;
 				case 2:
@@ -68,16 +66,14 @@ using UnityEngine;
 					
 					if (ileri) {
 						ShelfElements[sira+1].SetActive(true);
-						var s2 = (1-(Gsure/Tsure));
-						var c2 = ShelfElements[sira+1].renderer.material.color;
-						c2.a = s2;
-						ShelfElements[sira+1].renderer.material.color = c2;
+						var renk = ShelfElements[sira+1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						ShelfElements[sira+1].renderer.material.color = renk;
 					} else {
 						ShelfElements[sira-1].SetActive(true);
-						var s21 = (1-(Gsure/Tsure));
-						var c21 = ShelfElements[sira-1].renderer.material.color;
-						c21.a = s21;
-						ShelfElements[sira-1].renderer.material.color = c21;
+						var renk = ShelfElements[sira-1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						ShelfElements[sira-1].renderer.material.color = renk;
 					}
 					break;
 				case 3:
@@ -86,16 +82,14 @@ using UnityEngine;
 					
 					if (ileri) {
 						BarisEl[sira+1].SetActive(true);
-						var s3 = (1-(Gsure/Tsure));
-						var c3 = BarisEl[sira+1].renderer.material.color;
-						c3.a = s3;
-						BarisEl[sira+1].renderer.material.color = c3;
+						var renk = BarisEl[sira+1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						BarisEl[sira+1].renderer.material.color = renk;
 					} else {
 						BarisEl[sira-1].SetActive(true);
-						var s31 = (1-(Gsure/Tsure));
-						var c31 = BarisEl[sira-1].renderer.material.color;
-						c31.a = s31;
-						BarisEl[sira-1].renderer.material.color = c31;
+						var renk = BarisEl[sira-1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						BarisEl[sira-1].renderer.material.color = renk;
 					}
 					break;
 				case 4:
@@ -104,16 +98,14 @@ using UnityEngine;
 					
 					if (ileri) {
 						VulcanEl[sira+1].SetActive(true);
-						var s4 = (1-(Gsure/Tsure));
-						var c4 = VulcanEl[sira+1].renderer.material.color;
-						c4.a = s4;
-						VulcanEl[sira+1].renderer.material.color = c4;
+						var renk = VulcanEl[sira+1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						VulcanEl[sira+1].renderer.material.color = renk;
 					} else {
 						VulcanEl[sira-1].SetActive(true);
-						var s41 = (1-(Gsure/Tsure));
-						var c41 = VulcanEl[sira-1].renderer.material.color;
-						c41.a = s41;
-						VulcanEl[sira-1].renderer.material.color = c41;
+						var renk = VulcanEl[sira-1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						VulcanEl[sira-1].renderer.material.color = renk;
 					}
 					break;
 				case 5:
@@ -122,16 +114,14 @@ using UnityEngine;
 					
 					if (ileri) {
 						PandikEl[sira+1].SetActive(true);
-						var s5 = (1-(Gsure/Tsure));
-						var c5 = PandikEl[sira+1].renderer.material.color;
-						c5.a = s5;
-						PandikEl[sira+1].renderer.material.color = c5;
+						var renk = PandikEl[sira+1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						PandikEl[sira+1].renderer.material.color = renk;
 					} else {
 						PandikEl[sira-1].SetActive(true);
-						var s51 = (1-(Gsure/Tsure));
-						var c51 = PandikEl[sira-1].renderer.material.color;
-						c51.a = s51;
-						PandikEl[sira-1].renderer.material.color = c51;
+						var renk = PandikEl[sira-1].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						PandikEl[sira-1].renderer.material.color = renk;
 					}
 					break;
 			}
@@ -149,46 +139,41 @@ using UnityEngine;
 				case 1:
 					for(Index=0;Index<AcikEl.Length;Index++) {
 						AcikEl[Index].SetActive(true);
-						var s = (1-(Gsure/Tsure));
-						var c = AcikEl[Index].renderer.material.color;
-						c.a = s;
-						AcikEl[Index].renderer.material.color = c;
+						var renk = AcikEl[Index].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						AcikEl[Index].renderer.material.color = renk;
 					}
 					break;
 				case 2:
 					for(Index=0;Index<ShelfElements.Length;Index++) {
 						ShelfElements[Index].SetActive(true);
-						var s = (1-(Gsure/Tsure));
-						var c = ShelfElements[Index].renderer.material.color;
-						c.a = s;
-						ShelfElements[Index].renderer.material.color = c;
+						var renk = ShelfElements[Index].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						ShelfElements[Index].renderer.material.color = renk;
 					}
 					break;
 				case 3:
 					for(Index=0;Index<BarisEl.Length;Index++) {
 						BarisEl[Index].SetActive(true);
-						var s = (1-(Gsure/Tsure));
-						var c = BarisEl[Index].renderer.material.color;
-						c.a = s;
-						BarisEl[Index].renderer.material.color = c;
+						var renk = BarisEl[Index].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						BarisEl[Index].renderer.material.color = renk;
 					}
 					break;
 				case 4:
 					for(Index=0;Index<VulcanEl.Length;Index++) {
 						VulcanEl[Index].SetActive(true);
-						var s = (1-(Gsure/Tsure));
-						var c = VulcanEl[Index].renderer.material.color;
-						c.a = s;
-						VulcanEl[Index].renderer.material.color = c;
+						var renk = VulcanEl[Index].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						VulcanEl[Index].renderer.material.color = renk;
 					}
 					break;
 				case 5:
 					for(Index=0;Index<PandikEl.Length;Index++) {
 						PandikEl[Index].SetActive(true);
-						var s = (1-(Gsure/Tsure));
-						var c = PandikEl[Index].renderer.material.color;
-						c.a = s;
-						PandikEl[Index].renderer.material.color = c;
+						var renk = PandikEl[Index].renderer.material.color;
+						renk.a = 1-(Gsure/Tsure);
+						PandikEl[Index].renderer.material.color = renk;
 					}
 					break;
 			}
