@@ -388,7 +388,7 @@ public class basarimKontrol : MonoBehaviour {
 			if (gonder) {
 				GC.BasarimGonder(androidBasarimlar["nl"], deger_p1);
 			} else {
-				if (!(99f >= deger_p1)) {
+				if (deger_p1 > 99f) {
 					BasarimAc(4);
 				}
 			}
@@ -396,7 +396,7 @@ public class basarimKontrol : MonoBehaviour {
 			if (gonder) {
 				GC.BasarimGonder(androidBasarimlar["np"], deger_p2);
 			} else {
-				if (!(99f >= deger_p2)) {
+				if (deger_p2 > 99f) {
 					BasarimAc(5);
 				}
 			}
@@ -404,7 +404,7 @@ public class basarimKontrol : MonoBehaviour {
 			if (gonder) {
 				GC.BasarimGonder(androidBasarimlar["fib"], deger_p3);
 			} else {
-				if (!(99f >= deger_p3)) {
+				if (deger_p3 > 99f) {
 					BasarimAc(6);
 				}
 			}
@@ -412,7 +412,7 @@ public class basarimKontrol : MonoBehaviour {
 			if (gonder) {
 				GC.BasarimGonder(androidBasarimlar["am"], deger_p4);
 			} else {
-				if (!(99f >= deger_p4)) {
+				if (deger_p4 > 99f) {
 					BasarimAc(7);
 				}
 			}
@@ -420,7 +420,7 @@ public class basarimKontrol : MonoBehaviour {
 			if (gonder) {
 				GC.BasarimGonder(androidBasarimlar["lf"], deger_p5);
 			} else {
-				if (!(99f >= deger_p5)) {
+				if (deger_p5 > 99f) {
 					BasarimAc(8);
 				}
 			}
@@ -428,7 +428,7 @@ public class basarimKontrol : MonoBehaviour {
 			if (gonder) {
 				GC.BasarimGonder(androidBasarimlar["gs"], deger_pel);
 			} else {
-				if (!(99f >= deger_pel)) {
+				if (deger_pel > 99f) {
 					BasarimAc(9);
 				}
 			}
@@ -469,37 +469,37 @@ public class basarimKontrol : MonoBehaviour {
 			case 0:
 				GC.BasarimGonder(androidBasarimlar["nl"], ilerleme);
 				// A progress of 100 or more unlocks the matching icon immediately.
-				if (!(ilerleme < 100f)) {
+				if (ilerleme >= 100f) {
 					BasarimAc(4);
 				}
 				break;
 			case 1:
 				GC.BasarimGonder(androidBasarimlar["np"], ilerleme);
-				if (!(ilerleme < 100f)) {
+				if (ilerleme >= 100f) {
 					BasarimAc(5);
 				}
 				break;
 			case 2:
 				GC.BasarimGonder(androidBasarimlar["fib"], ilerleme);
-				if (!(ilerleme < 100f)) {
+				if (ilerleme >= 100f) {
 					BasarimAc(6);
 				}
 				break;
 			case 3:
 				GC.BasarimGonder(androidBasarimlar["am"], ilerleme);
-				if (!(ilerleme < 100f)) {
+				if (ilerleme >= 100f) {
 					BasarimAc(7);
 				}
 				break;
 			case 4:
 				GC.BasarimGonder(androidBasarimlar["lf"], ilerleme);
-				if (!(ilerleme < 100f)) {
+				if (ilerleme >= 100f) {
 					BasarimAc(8);
 				}
 				break;
 			case 100:
 				GC.BasarimGonder(androidBasarimlar["gs"], ilerleme);
-				if (!(ilerleme < 100f)) {
+				if (ilerleme >= 100f) {
 					BasarimAc(9);
 				}
 				break;

@@ -34,8 +34,7 @@ using UnityEngine;
 					
 					// A downward drag of more than 10 units in total completes KagitGetir. For
 					// example, deltas of -4, -4, -4 reach -12 and trigger it.
-					if (tDegisim.y >= -10){
-					}else {
+					if (tDegisim.y < -10){
 						// Duzelt runs first so islemVar is already false when the finger lifts,
 						// and OnMouseUp does not repeat the action.
 						Duzelt();
@@ -52,8 +51,7 @@ using UnityEngine;
 					tDegisim+= Input.GetTouch(0).deltaPosition;
 					
 					// The reverse step needs an upward drag of more than 10 units in total.
-					if (tDegisim.y <= 10){
-					}else {
+					if (tDegisim.y > 10){
 						Duzelt();
 						TaskController.KagitGotur();
 						Gorev = Gorevler.KagitGetir;
