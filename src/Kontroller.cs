@@ -12,8 +12,6 @@ public class HamleKontrol : MonoBehaviour {
 	public string parmak = string.Empty;
 	public int el_parmak;
 	public Vector2 yonelme;
-	public HamleKontrol () {
-	}
 	public virtual void OnMouseDown () {
 		Oyun.Hamle(Tip, Sira, last, first, Camera.main.ScreenPointToRay(Input.mousePosition), Time.timeSinceLevelLoad, parmak, el_parmak, yonelme);
 		Oyun.tiklandi = true;
@@ -27,8 +25,6 @@ public class HopKontrol : MonoBehaviour {
 	public float xRandMax = 0.4f;
 	public float yRandMin = 0.5f;
 	public float yRandMax = 1.5f;
-	public HopKontrol () {
-	}
 	public virtual void Update () {
 		if (Oyun.tiklandi) {
 			// Force is added only while both velocity components are below 0.05, so an object
@@ -60,8 +56,6 @@ public class KanKontrol : MonoBehaviour {
 	public float oYy = 1f;
 	public float gecikme;
 	public float gecti;
-	public KanKontrol () {
-	}
 	public virtual void Start () {
 		gecti = 0;
 	}
@@ -87,8 +81,6 @@ public class KanKontrol : MonoBehaviour {
 [System.Serializable]
 public class UIKontrol : MonoBehaviour {
 	public Canvas canvas;
-	public UIKontrol () {
-	}
 	/// <summary>
 	/// The canvas is fetched before Gizle hides it, so it need not be set in the inspector.
 	/// </summary>
@@ -115,8 +107,6 @@ public class UIboyutKontrol : MonoBehaviour {
 	public float Yukseklik;
 	public float Genislik;
 	public RectTransform rectTransform;
-	public UIboyutKontrol () {
-	}
 	public virtual void Start () {
 		rectTransform = (RectTransform)GetComponent(typeof(RectTransform));
 	}
@@ -137,8 +127,6 @@ public class UIboyutKontrol : MonoBehaviour {
 [System.Serializable]
 public class _elKontrol : MonoBehaviour {
 	public GameObject DelayedTarget;
-	public _elKontrol () {
-	}
 	/// <summary>
 	/// The target is shown 0.1 seconds after this object is enabled, and hidden at once when it is
 	/// disabled.
@@ -157,8 +145,6 @@ public class _elKontrol : MonoBehaviour {
 [System.Serializable]
 public class anakapatKontrol : MonoBehaviour {
 	public GameObject Menu;
-	public anakapatKontrol () {
-	}
 	public virtual void OnMouseDown () {
 		Menu.SetActive(false);
 	}
@@ -172,8 +158,6 @@ public class anamenuKontrol : MonoBehaviour {
 	public Component[] Childs_remove_;
 	public Component[] Childs_settings_;
 	public int i;
-	public anamenuKontrol () {
-	}
 	/// <summary>
 	/// Child renderers and colliders are gathered while the menu is still active, then the menu
 	/// hides itself; children added later are not included.
@@ -249,8 +233,6 @@ public class ayartusKontrol : MonoBehaviour {
 	public GameObject text;
 	public tutorialKontrol yardimScript;
 	public IAParaKontrol IAP;
-	public ayartusKontrol () {
-	}
 	public virtual void Start () {
 		switch (bagimli) {
 		case ayar.Ses:
@@ -337,8 +319,6 @@ public class basarimKontrol : MonoBehaviour {
 	public string hashKey = "YOUR_HASH_KEY";
 	public UnityEngine.UI.Image[] Yereller;
 	public Dictionary<string, string> androidBasarimlar = new Dictionary<string, string>();
-	public basarimKontrol () {
-	}
 	public virtual void Awake () {
 		androidBasarimlar["fb"] = "YOUR_ACHIEVEMENT_ID_FB";
 		androidBasarimlar["eb"] = "YOUR_ACHIEVEMENT_ID_EB";
@@ -531,8 +511,6 @@ public class cizgiKontrol : MonoBehaviour {
 	public float SilinmeSure = 20f;
 	public Animator anim;
 	public SpriteRenderer iz;
-	public cizgiKontrol () {
-	}
 	public virtual void FixedUpdate () {
 		sure += Time.fixedDeltaTime;
 		if (sure >= SilinmeSure) {
@@ -560,8 +538,6 @@ public class comboKontrol : MonoBehaviour {
 	public GameObject x;
 	public Animator anim;
 	public int onceki = 1;
-	public comboKontrol () {
-	}
 	public virtual void Start () {
 		combo = 1;
 		onceki = 1;
