@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, in its order.
+/// One test a job of the game, in the order of its jobs.
 /// </summary>
 public class JobTests : GameTest
 {
